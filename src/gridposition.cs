@@ -16,7 +16,8 @@ public class gridposition : MonoBehaviour
     public GameObject Game;
     public GameObject[] GO = new GameObject[3];
     public int z;
-    int[] arr = new int[3];
+    // Shared by all squares, so that a player's second pick sees the first pick's draw.
+    static int[] arr = new int[3];
     public void Start()
     {
     }
