@@ -58,20 +58,17 @@ public class CanvaManager : NetworkBehaviour
         // Gamemanager.Instance must already be assigned when this Start runs, otherwise the
         // subscription throws.
         Gamemanager.Instance.OnClickOnCanvaButton += Gamemanager_OnCanvaButton;
-    }
-
-    private void Gamemanager_OnCanvaButton(object sender, System.EventArgs e)
-    {
-    }
-
-    private void Update()
-    {
-        // Only the yo player goes through ChanceCard. For the ya player, numbers 30 to 34 are
-        // ordinary dilemmas handled by the Ya tables.
+        // Only the yo player goes through ChanceCard, once for each card shown, since each card is
+        // a new CanvaManager. For the ya player, numbers 30 to 34 are ordinary dilemmas handled by
+        // the Ya tables.
         if (Gamemanager.Instance.GetPlayerType() == Gamemanager.PlayerType.yo)
         {
             ChanceCard(Score.GetComponent<GameVisualManager>().RandomNumber_Yo);
         }
+    }
+
+    private void Gamemanager_OnCanvaButton(object sender, System.EventArgs e)
+    {
     }
     
 
@@ -1196,9 +1193,9 @@ public class CanvaManager : NetworkBehaviour
     }
 
     /// <summary>
-    /// Chance cards 30 to 34 each add 1 to survival. They leave morality, the score and Back
-    /// unchanged and do not depend on check. Any other number, including the ordinary cards 0 to
-    /// 29, matches no branch and changes nothing.
+    /// Chance cards 30 to 34 each add 1 to survival, once for the card, from Start. They leave
+    /// morality, the score and Back unchanged and do not depend on check. Any other number,
+    /// including the ordinary cards 0 to 29, matches no branch and changes nothing.
     /// </summary>
     private void ChanceCard(int RandomNumber)
     {
