@@ -225,7 +225,7 @@ namespace UnityEngine
             {
                 Awake(behaviour);
             }
-            foreach (MonoBehaviour behaviour in Active<MonoBehaviour>().Where(b => !b.Started))
+            foreach (MonoBehaviour behaviour in Active<MonoBehaviour>().Where(b => b.Awoken && !b.Started))
             {
                 behaviour.Started = true;
                 Call(behaviour, "Start");
