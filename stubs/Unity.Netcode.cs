@@ -42,10 +42,16 @@ namespace Unity.Netcode
         }
 
         /// <summary>
-        /// Hosts with its own client id 0, then spawns the scene's network objects.
+        /// Hosts with its own client id 0, then spawns the scene's network objects. Like StartClient,
+        /// it does not start again once a host or a client has started.
         /// </summary>
         public bool StartHost()
         {
+            if (IsClient)
+            {
+                Debug.Log("NetworkManager: already started, not starting again");
+                return false;
+            }
             IsHost = true;
             IsClient = true;
             ConnectedClientsIds.Add(0);
@@ -59,6 +65,11 @@ namespace Unity.Netcode
 
         public bool StartClient()
         {
+            if (IsClient)
+            {
+                Debug.Log("NetworkManager: already started, not starting again");
+                return false;
+            }
             IsClient = true;
             Debug.Log("NetworkManager: connecting to " + Address() + ", no host answers");
             return true;

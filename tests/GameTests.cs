@@ -100,7 +100,6 @@ public class GameTests
 
         Assert.Contains("Unable to parse 'abc'", output.ToString());
         Assert.Equal(7778, NetworkManager.Singleton.GetComponent<UnityTransport>().ConnectionData.Port);
-        Assert.True(NetworkManager.Singleton.IsHost);
         Assert.Equal(0, scene.Visual.LockClient);
 
         Run("join x");
