@@ -545,22 +545,22 @@ public class CanvaManager : NetworkBehaviour
         }
         else if (RandomNumber == 16)
         {
-            // Survival falls by 3, the largest shift in the yes tables. PlusScoreRpc runs, but
-            // Back is not set, so another Yes or No is accepted after it.
+            // Survival falls by 3, the largest shift in the yes tables.
             Survive_Value = -3;
             Moral_Value = 2;
             Value.GetComponent<ScoreManager>().Survive_Value += Survive_Value;
             Value.GetComponent<ScoreManager>().Moral_Value += Moral_Value;
             Score.GetComponent<GameVisualManager>().PlusScoreRpc();
+            Back = 1;
         }
         else if (RandomNumber == 17)
         {
-            // Score-changing card that, like card 16, leaves Back unchanged.
             Survive_Value = -2;
             Moral_Value = 1;
             Value.GetComponent<ScoreManager>().Survive_Value += Survive_Value;
             Value.GetComponent<ScoreManager>().Moral_Value += Moral_Value;
             Score.GetComponent<GameVisualManager>().PlusScoreRpc();
+            Back = 1;
         }
         else if (RandomNumber == 18)
         {
@@ -642,12 +642,13 @@ public class CanvaManager : NetworkBehaviour
         }
         else if (RandomNumber == 28)
         {
-            // Another drop of 3 with PlusScoreRpc and no change to Back.
+            // Another drop of 3 with PlusScoreRpc.
             Survive_Value = -3;
             Moral_Value = 1;
             Value.GetComponent<ScoreManager>().Survive_Value += Survive_Value;
             Value.GetComponent<ScoreManager>().Moral_Value += Moral_Value;
             Score.GetComponent<GameVisualManager>().PlusScoreRpc();
+            Back = 1;
         }
         else if (RandomNumber == 29)
         {
@@ -1082,21 +1083,22 @@ public class CanvaManager : NetworkBehaviour
         else if (RandomNumber == 16)
         {
             // Example: survival +3 and morality -2 with MinusScoreRpc, the exact reverse of yes on
-            // card 16. Back is not set, so the answer stays open.
+            // card 16.
             Survive_Value = 3;
             Moral_Value = -2;
             Value.GetComponent<ScoreManager>().Survive_Value += Survive_Value;
             Value.GetComponent<ScoreManager>().Moral_Value += Moral_Value;
             Score.GetComponent<GameVisualManager>().MinusScoreRpc();
+            Back = 1;
         }
         else if (RandomNumber == 17)
         {
-            // Score-changing card that leaves Back unchanged, like card 16.
             Survive_Value = 2;
             Moral_Value = -1;
             Value.GetComponent<ScoreManager>().Survive_Value += Survive_Value;
             Value.GetComponent<ScoreManager>().Moral_Value += Moral_Value;
             Score.GetComponent<GameVisualManager>().MinusScoreRpc();
+            Back = 1;
         }
         else if (RandomNumber == 18)
         {
@@ -1178,12 +1180,13 @@ public class CanvaManager : NetworkBehaviour
         }
         else if (RandomNumber == 28)
         {
-            // Survival +3 with MinusScoreRpc and Back unchanged, the reverse of yes on card 28.
+            // Survival +3 with MinusScoreRpc, the reverse of yes on card 28.
             Survive_Value = 3;
             Moral_Value = -1;
             Value.GetComponent<ScoreManager>().Survive_Value += Survive_Value;
             Value.GetComponent<ScoreManager>().Moral_Value += Moral_Value;
             Score.GetComponent<GameVisualManager>().MinusScoreRpc();
+            Back = 1;
         }
         else if (RandomNumber == 29)
         {
