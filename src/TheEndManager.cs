@@ -40,7 +40,7 @@ public class TheEndManager : MonoBehaviour
         GameVisualManager.GetComponent<GameVisualManager>().AudioManager.Stop();
 
         // The ya side maps to 16 cards (0 to 15): survival 0, 1 to 8, or 9 and above, each split
-        // by morality above 4 or at most 3.
+        // by morality above 4 or at most 4, so every morality has a card.
         if (Gamemanager.Instance.GetPlayerType() == Gamemanager.PlayerType.ya)
         {
             if (Score.GetComponent<ScoreManager>().Survive_Value == 0)
@@ -51,7 +51,7 @@ public class TheEndManager : MonoBehaviour
                     // 1.
                     JudgeNumber = UnityEngine.Random.Range(0, 2);
                 }
-                if (Score.GetComponent<ScoreManager>().Moral_Value <= 3)
+                if (Score.GetComponent<ScoreManager>().Moral_Value <= 4)
                 {
                     // Picks card 2 or 3.
                     JudgeNumber = UnityEngine.Random.Range(2, 4);
@@ -63,7 +63,7 @@ public class TheEndManager : MonoBehaviour
                 {
                     JudgeNumber = 4;
                 }
-                if (Score.GetComponent<ScoreManager>().Moral_Value <= 3)
+                if (Score.GetComponent<ScoreManager>().Moral_Value <= 4)
                 {
                     // Picks card 5, 6 or 7.
                     JudgeNumber = UnityEngine.Random.Range(5, 8);
@@ -76,7 +76,7 @@ public class TheEndManager : MonoBehaviour
                     // Picks one of cards 8 to 12, five cards in all.
                     JudgeNumber = UnityEngine.Random.Range(8, 13);
                 }
-                if (Score.GetComponent<ScoreManager>().Moral_Value <= 3)
+                if (Score.GetComponent<ScoreManager>().Moral_Value <= 4)
                 {
                     // Picks card 13, 14 or 15.
                     JudgeNumber = UnityEngine.Random.Range(13, 16);
@@ -95,7 +95,7 @@ public class TheEndManager : MonoBehaviour
                 {
                     JudgeNumber = 0;
                 }
-                if (Score.GetComponent<ScoreManager>().Moral_Value <= 3)
+                if (Score.GetComponent<ScoreManager>().Moral_Value <= 4)
                 {
                     JudgeNumber = 1;
                 }
@@ -106,7 +106,7 @@ public class TheEndManager : MonoBehaviour
                 {
                     JudgeNumber = 2;
                 }
-                if (Score.GetComponent<ScoreManager>().Moral_Value <= 3)
+                if (Score.GetComponent<ScoreManager>().Moral_Value <= 4)
                 {
                     // Picks card 3 or 4.
                     JudgeNumber = UnityEngine.Random.Range(3, 5);
@@ -119,7 +119,7 @@ public class TheEndManager : MonoBehaviour
                     // Picks one of cards 5 to 8.
                     JudgeNumber = UnityEngine.Random.Range(5, 9);
                 }
-                if (Score.GetComponent<ScoreManager>().Moral_Value <= 3)
+                if (Score.GetComponent<ScoreManager>().Moral_Value <= 4)
                 {
                     // Picks card 9, 10 or 11.
                     JudgeNumber = UnityEngine.Random.Range(9, 12);
