@@ -36,7 +36,7 @@ public class HostAndClient : MonoBehaviour
                 Port = ushort.Parse(HostPort);
                 CheckPeople = Int32.Parse(PeopleText);
             }
-            catch (FormatException)
+            catch (Exception e) when (e is FormatException || e is OverflowException)
             {
                 Debug.Log($"Unable to parse '{HostPort}'");
             }
@@ -61,7 +61,7 @@ public class HostAndClient : MonoBehaviour
             {
                 Port = ushort.Parse(ClientPort);
             }
-            catch (FormatException)
+            catch (Exception e) when (e is FormatException || e is OverflowException)
             {
                 Debug.Log($"Unable to parse '{ClientPort}'");
             }
