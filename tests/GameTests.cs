@@ -189,13 +189,28 @@ public class GameTests
         Assert.Equal(3, scene.Scores.Survive_Value);
         Assert.Equal("分數 :1", scene.Score.text);
 
-        // No on the yo card 28 leaves Back as it was, so it can be answered again.
+        // The yo cards 28 and 17 move the score and lock; the survival-only card 29 stays open.
         Play("猶太人");
         Draw(28);
         Run("no");
         Run("no");
-        Assert.Equal(9, scene.Scores.Survive_Value);
-        Assert.Equal(-2, scene.Scores.Moral_Value);
+        Run("yes");
+        Assert.Equal(6, scene.Scores.Survive_Value);
+        Assert.Equal(-1, scene.Scores.Moral_Value);
+        Assert.Equal("分數 :-1", scene.Score.text);
+
+        Run("remove");
+        Draw(17);
+        Run("yes");
+        Run("yes");
+        Assert.Equal(4, scene.Scores.Survive_Value);
+        Assert.Equal("分數 :0", scene.Score.text);
+
+        Run("remove");
+        Draw(29);
+        Run("yes");
+        Run("yes");
+        Assert.Equal(6, scene.Scores.Survive_Value);
     }
 
     [Fact]
@@ -294,12 +309,14 @@ public class GameTests
     [InlineData("雅利安人", 1, 3, "G56 G57 G58")]
     [InlineData("雅利安人", 9, 5, "G59 G60 G61 G62 G63")]
     [InlineData("雅利安人", 9, 3, "G64 G65 G66")]
+    [InlineData("雅利安人", 9, 4, "G64 G65 G66")]
     [InlineData("猶太人", 0, 5, "J51")]
     [InlineData("猶太人", 0, 3, "J52")]
     [InlineData("猶太人", 5, 5, "J53")]
     [InlineData("猶太人", 1, 3, "J54 J55")]
     [InlineData("猶太人", 6, 5, "J56 J57 J58 J59")]
     [InlineData("猶太人", 6, 3, "J60 J61 J62")]
+    [InlineData("猶太人", 6, 4, "J60 J61 J62")]
     public void EndingCardFollowsTheSideSurvivalBandAndMorality(string side, int survive, int moral, string codes)
     {
         string[] happy = { "G51", "G59", "G60", "G61", "G62", "G63", "J56", "J57", "J58", "J59", "J60", "J61" };
